@@ -3,7 +3,7 @@ using GALREVAN.Framework.Common;
 using GALREVAN.PortalModules.UiHeader.Models;
 using GALREVAN.PortalModules.Base.Business;
 using GALREVAN.PortalMng.Business;
-using GALREVAN.PortalModules.Base.Models;
+using GALREVAN.Framework.MvcModules;
 using Weikio.PluginFramework.Abstractions;
 
 namespace GALREVAN.PortalModules.Header.Components
