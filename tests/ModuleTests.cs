@@ -40,4 +40,30 @@ public class ModuleTests : IClassFixture<WebApplicationFactory<Program>>
         Assert.Contains("class=\"iden-header\"", html);
         Assert.Contains("<h1>Example Portal</h1>", html);
     }
+
+    [Fact]
+    public async Task UiHeaderAccountUser_Anonymous_ShowsTheLinksThatTheMetaFieldsAskFor()
+    {
+        HttpClient client = _factory.CreateClient();
+
+        string html = await client.GetStringAsync(ModuleUrl("UiHeaderAccountUser",
+            "{\"moduleConfig\":{\"metaFields\":{\"IsLogin\":\"true\",\"IconLoginClass\":\"icon-login\",\"MobileIconLoginClass\":\"icon-login-mobile\"}}}"));
+        Assert.Contains("class=\"login\"><i class=\"icon-login\"></i><i class=\"icon-login-mobile\"></i>", html);
+        Assert.DoesNotContain("class=\"register\"", html);
+
+        html = await client.GetStringAsync(ModuleUrl("UiHeaderAccountUser", "{\"moduleConfig\":{\"metaFields\":{\"IsLogin\":\"yes\"}}}"));
+        Assert.DoesNotContain("class=\"login\"", html);
+    }
+
+    [Fact]
+    public async Task UiHeaderAccountUser_SignedIn_ShowsTheUsersNameAndAvatar()
+    {
+        HttpClient client = _factory.CreateClient();
+        (await client.GetAsync("/signin/2a9e4c61-7b3d-4f8a-8c5e-0d1f2a3b4c5d")).EnsureSuccessStatusCode();
+
+        string html = await client.GetStringAsync(ModuleUrl("UiHeaderAccountUser", "{}"));
+
+        Assert.Contains("<img src=\"/images/avatar-an.png\"", html);
+        Assert.Contains("<span>Nguyen Van An</span>", html);
+    }
 }
