@@ -28,9 +28,7 @@ public class IdenHeaderViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderViewModel>(viewModelRaw);
-        // The "as" cast yields null when the settings object is not a WebPortalSetting, so the
-        // view must tolerate a null PortalSetting.
-        WebPortalSetting portalSettingContainer = await GetPortalSetting() as WebPortalSetting;
+        WebPortalSetting portalSettingContainer = await GetPortalSetting();
         viewModel.PortalSetting = portalSettingContainer;
 
         // "IdenHeader.cshtml" is passed to GetViewPath as the fallback view name for this module.

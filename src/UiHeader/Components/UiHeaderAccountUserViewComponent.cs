@@ -28,7 +28,7 @@ public class UiHeaderAccountUserViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderAccountUserViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderAccountUserViewModel>(viewModelRaw);
-        WebPortalSetting portalSettingContainer = await GetPortalSetting() as WebPortalSetting;
+        WebPortalSetting portalSettingContainer = await GetPortalSetting();
         string ldap_IsLogin = GetMetaFieldValue(viewModel.ModuleConfig, "IsLogin");
         bool IsLogin;
         // When the meta value is missing or not "true"/"false", TryParse leaves IsLogin false, so

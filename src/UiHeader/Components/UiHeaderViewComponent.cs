@@ -25,9 +25,7 @@ public class UiHeaderViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderViewModel>(viewModelRaw);
-        // Null when the returned settings are not a WebPortalSetting; the view receives that null
-        // unchanged.
-        WebPortalSetting portalSettingContainer = await GetPortalSetting() as WebPortalSetting;
+        WebPortalSetting portalSettingContainer = await GetPortalSetting();
         viewModel.PortalSetting = portalSettingContainer;
 
         // The module configuration in viewModel decides the view; "UiHeaderDefault.cshtml" is the
