@@ -28,8 +28,8 @@ public class IdenHeaderViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderViewModel>(viewModelRaw);
-        WebPortalSetting portalSettingContainer = await GetPortalSetting();
-        viewModel.PortalSetting = portalSettingContainer;
+        WebPortalSetting portalSetting = await GetPortalSetting();
+        viewModel.PortalSetting = portalSetting;
 
         // "IdenHeader.cshtml" is passed to GetViewPath as the fallback view name for this module.
         var view = GetViewPath(viewModel,"IdenHeader", "IdenHeader.cshtml");

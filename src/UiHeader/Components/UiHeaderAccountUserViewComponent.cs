@@ -28,7 +28,7 @@ public class UiHeaderAccountUserViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderAccountUserViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderAccountUserViewModel>(viewModelRaw);
-        WebPortalSetting portalSettingContainer = await GetPortalSetting();
+        WebPortalSetting portalSetting = await GetPortalSetting();
         string ldap_IsLogin = GetMetaFieldValue(viewModel.ModuleConfig, "IsLogin");
         bool IsLogin;
         // When the meta value is missing or not "true"/"false", TryParse leaves IsLogin false, so
@@ -66,7 +66,7 @@ public class UiHeaderAccountUserViewComponent : BaseModuleComponent
             IconLoginClass = iconLoginClass,
             IsRegister = IsRegister,
             IconRegisterClass = iconRegisterClass,
-            PortalSetting = portalSettingContainer,
+            PortalSetting = portalSetting,
             MobileIconLoginClass = mobileIconLoginClass
         };
 

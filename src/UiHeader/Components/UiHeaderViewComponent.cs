@@ -25,8 +25,8 @@ public class UiHeaderViewComponent : BaseModuleComponent
     {
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderViewModel>(viewModelRaw);
-        WebPortalSetting portalSettingContainer = await GetPortalSetting();
-        viewModel.PortalSetting = portalSettingContainer;
+        WebPortalSetting portalSetting = await GetPortalSetting();
+        viewModel.PortalSetting = portalSetting;
 
         // The module configuration in viewModel decides the view; "UiHeaderDefault.cshtml" is the
         // fallback.
