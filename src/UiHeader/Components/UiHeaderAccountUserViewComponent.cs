@@ -29,14 +29,11 @@ public class UiHeaderAccountUserViewComponent : BaseModuleComponent
         ModuleViewModel viewModelRaw = await Process(moduleViewModel);
         UiHeaderAccountUserViewModel viewModel = AutoMapperUtils.AutoMap<ModuleViewModel, UiHeaderAccountUserViewModel>(viewModelRaw);
         WebPortalSetting portalSetting = await GetPortalSetting();
-        string ldap_IsLogin = GetMetaFieldValue(viewModel.ModuleConfig, "IsLogin");
+        string isLoginValue = GetMetaFieldValue(viewModel.ModuleConfig, "IsLogin");
         bool IsLogin;
         // When the meta value is missing or not "true"/"false", TryParse leaves IsLogin false, so
         // the login link is hidden rather than taking the model default of true.
-        if (bool.TryParse(ldap_IsLogin, out IsLogin))
-        {
-            IsLogin = bool.Parse(ldap_IsLogin);
-        }
+        bool.TryParse(isLoginValue, out IsLogin);
         // Icon classes stay empty while the link is disabled, replacing the view model defaults.
         string iconLoginClass = string.Empty;
         string mobileIconLoginClass = string.Empty;
@@ -45,14 +42,11 @@ public class UiHeaderAccountUserViewComponent : BaseModuleComponent
             iconLoginClass = GetMetaFieldValue(viewModel.ModuleConfig, "IconLoginClass");
             mobileIconLoginClass = GetMetaFieldValue(viewModel.ModuleConfig, "MobileIconLoginClass");
         }
-        string ldap_IsRegister = GetMetaFieldValue(viewModel.ModuleConfig, "IsRegister");
+        string isRegisterValue = GetMetaFieldValue(viewModel.ModuleConfig, "IsRegister");
         bool IsRegister;
         // Same rule as IsLogin: an unparsable or absent "IsRegister" value means registration is
         // off.
-        if (bool.TryParse(ldap_IsRegister, out IsRegister))
-        {
-            IsRegister = bool.Parse(ldap_IsRegister);
-        }
+        bool.TryParse(isRegisterValue, out IsRegister);
         string iconRegisterClass = string.Empty;
         if (IsRegister)
         {
